@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using LibUsbDotNet;
-using LibUsbDotNet.DeviceNotify;
-using LibUsbDotNet.Info;
 using LibUsbDotNet.Main;
 using SysaVan.Utils;
 

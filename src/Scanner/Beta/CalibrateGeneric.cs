@@ -8,6 +8,7 @@ using System.Drawing.Imaging;
 using System.Threading;
 using LibUsbDotNet;
 using LibUsbDotNet.Main;
+using SysaVan.Classes;
 using SysaVan.Utils;
 using SysaVan.Properties;
 

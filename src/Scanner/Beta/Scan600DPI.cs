@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using SysaVan.Lib;
+using SysaVan.Utils;
 using LibUsbDotNet;
 
 namespace SysaVan.Scanner.Beta
@@ -13,6 +13,14 @@ namespace SysaVan.Scanner.Beta
         {
             // The scan height comes from Shared.getHeight for 600 dpi, not a fixed value.
             Execute(Shared.getHeight(600), backgroundWorker, ref aDevice, ref aWriter, ref aReader);
+        }
+
+        /// <summary>
+        /// Scans height rows at 600 dpi with CalVals.
+        /// </summary>
+        public static void Execute(int height, BackgroundWorker backgroundWorker, ref IUsbDevice aDevice, ref UsbEndpointWriter aWriter, ref UsbEndpointReader aReader)
+        {
+            Common.ExecuteScan(600, height, CalVals, aDevice, aWriter, aReader);
         }
     }
 }
