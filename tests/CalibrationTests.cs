@@ -76,6 +76,34 @@ namespace SysaVan.Tests
         }
 
         [Fact]
+        public void FitsWithNoLineOrOutOfRangeStayInsideAUShort()
+        {
+            // the fits walk the columns of the last scan
+            CalibrateGeneric.Scan(false, new CalibrationValues(true, 100), null, device, writer, reader, 100);
+            CalibrationValues[] lScans = new CalibrationValues[3];
+            for (int six = 0; six < lScans.Length; six++)
+            {
+                lScans[six] = new CalibrationValues(true, 100);
+                lScans[six].ResetCalibrationZeros((ushort)(10000 - 1000 * six));
+                lScans[six].ResetCalibrationGains((ushort)(17000 - 1000 * six));
+                // column 0 is saturated in every scan; column 1's score rises as the setting falls,
+                // column 2's falls with it, both too slowly to reach the target inside a ushort
+                double[] lBlack = Enumerable.Range(0, 796).Select(ix => ix == 1 ? 120.0 + six : 120.0 - six).ToArray();
+                double[] lWhite = (double[])lBlack.Clone();
+                lBlack[0] = 5;
+                lWhite[0] = 250;
+                lScans[six].RedBlackScores = lScans[six].GreenBlackScores = lScans[six].BlueBlackScores = lBlack;
+                lScans[six].RedWhiteScores = lScans[six].GreenWhiteScores = lScans[six].BlueWhiteScores = lWhite;
+            }
+            CalibrationValues lPresent = new CalibrationValues(100);
+
+            CalibrationValues lZeros = CalibrateGeneric.FixZeroLinReg(lScans, 50, 100);
+            Assert.Equal(new ushort[] { lPresent.GreenZeros[0], 65535, 0 }, lZeros.GreenZeros.Take(3));
+            CalibrationValues lSpans = CalibrateGeneric.FixWhiteLinReg(lScans, 230, 100);
+            Assert.Equal(new ushort[] { lPresent.RedSpans[0], 0, 65535 }, lSpans.RedSpans.Take(3));
+        }
+
+        [Fact]
         public void LinearRegressionFindsAKnownLine()
         {
             double r, b0, b1;

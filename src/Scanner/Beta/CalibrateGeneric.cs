@@ -310,13 +310,12 @@ namespace SysaVan.Scanner.Beta
 
                 // run a linear regreation over the found values
                 MathUtil.LinearRegression(redScores.ToArray(), redZerosToScore.ToArray(), out r, out b0, out b1);
-                // The cast to ushort drops the fraction. A negative result or one above 65535 does
-                // not fit in a ushort.
-                retVal.RedZeros[ix] = (ushort)((b1 * target) + b0);
+                // The fit is truncated to a ushort; see FitToUShort.
+                retVal.RedZeros[ix] = FitToUShort((b1 * target) + b0, retVal.RedZeros[ix]);
                 MathUtil.LinearRegression(blueScores.ToArray(), blueZerosToScore.ToArray(), out r, out b0, out b1);
-                retVal.BlueZeros[ix] = (ushort)((b1 * target) + b0);
+                retVal.BlueZeros[ix] = FitToUShort((b1 * target) + b0, retVal.BlueZeros[ix]);
                 MathUtil.LinearRegression(greenScores.ToArray(), greenZerosToScore.ToArray(), out r, out b0, out b1);
-                retVal.GreenZeros[ix] = (ushort)((b1 * target) + b0);
+                retVal.GreenZeros[ix] = FitToUShort((b1 * target) + b0, retVal.GreenZeros[ix]);
             }
             return retVal;
         }
@@ -368,13 +367,24 @@ namespace SysaVan.Scanner.Beta
                 // run a linear regreation over the found values
                 MathUtil.LinearRegression(redScores.ToArray(), redSpansToScore.ToArray(), out r, out b0, out b1);
                 // As with the zeros, the result is truncated to a ushort.
-                retVal.RedSpans[ix] = (ushort)((b1 * target) + b0);
+                retVal.RedSpans[ix] = FitToUShort((b1 * target) + b0, retVal.RedSpans[ix]);
                 MathUtil.LinearRegression(blueScores.ToArray(), blueSpansToScore.ToArray(), out r, out b0, out b1);
-                retVal.BlueSpans[ix] = (ushort)((b1 * target) + b0);
+                retVal.BlueSpans[ix] = FitToUShort((b1 * target) + b0, retVal.BlueSpans[ix]);
                 MathUtil.LinearRegression(greenScores.ToArray(), greenSpansToScore.ToArray(), out r, out b0, out b1);
-                retVal.GreenSpans[ix] = (ushort)((b1 * target) + b0);
+                retVal.GreenSpans[ix] = FitToUShort((b1 * target) + b0, retVal.GreenSpans[ix]);
             }
             return retVal;
+        }
+
+        /// <summary>
+        /// A fitted setting truncated to a ushort and held between 0 and 65535. Where no line could
+        /// be fitted (every score filtered out, or all alike) the column keeps its present value.
+        /// </summary>
+        static ushort FitToUShort(double aFit, ushort aPresent)
+        {
+            if (double.IsNaN(aFit))
+                return aPresent;
+            return (ushort)Math.Max(0, Math.Min(ushort.MaxValue, aFit));
         }
 
     }
