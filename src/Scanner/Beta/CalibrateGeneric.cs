@@ -97,6 +97,8 @@ namespace SysaVan.Scanner.Beta
 
             // The shared scan buffer is cloned so that later scans cannot change what gets scored
             // or saved.
+            if (lastBitmap != null)
+                lastBitmap.Dispose();
             lastBitmap = (Bitmap)Shared.ScanBitmapInternal.Clone();
 
             if (Settings.Default.DebugOutput)
