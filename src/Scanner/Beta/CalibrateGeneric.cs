@@ -42,13 +42,12 @@ namespace SysaVan.Scanner.Beta
             aDevice = null;
             Thread.Sleep(500);
 
-            UsbDeviceFinder dev = new UsbDeviceFinder(0x04A9, 0x1911);
+            UsbDeviceFinder finder = new UsbDeviceFinder(0x04A9, 0x1911);
             // Keeps polling every 250 ms until the device shows up again, with no upper limit on
             // the wait.
             while (aDevice == null)
             {
-                UsbDevice dev2 = UsbDevice.OpenUsbDevice(dev);
-                aDevice = dev2 as IUsbDevice;
+                aDevice = UsbDevice.OpenUsbDevice(finder) as IUsbDevice;
                 Thread.Sleep(250);
             }
             aDevice.SetConfiguration(1);
