@@ -163,7 +163,7 @@ namespace SysaVan.Scanner.Beta
             }
 
             // first, let's use the less span values to calculate zeros at each pixel, by running a linear regression on the output
-            retVal = FixZeroLinReg(lessSpanCalVals.ToArray(), 50, aDpi);
+            retVal = FixZeroLinReg(lessSpanCalVals, 50, aDpi);
             finalCalVals.BlueZeros = retVal.BlueZeros;
             finalCalVals.RedZeros = retVal.RedZeros;
             finalCalVals.GreenZeros = retVal.GreenZeros;
@@ -196,7 +196,7 @@ namespace SysaVan.Scanner.Beta
             }
 
             // last step - with new zeros, create a new set of spans
-            retVal = FixWhiteLinReg(moreSpanCalVals.ToArray(), 230, aDpi);
+            retVal = FixWhiteLinReg(moreSpanCalVals, 230, aDpi);
             finalCalVals.BlueSpans = retVal.BlueSpans;
             finalCalVals.RedSpans = retVal.RedSpans;
             finalCalVals.GreenSpans = retVal.GreenSpans;
