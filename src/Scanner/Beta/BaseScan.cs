@@ -26,9 +26,9 @@ namespace SysaVan.Scanner.Beta
         {
 	    private float status;
 
-	    public ProgressChangedArgs(float m)
+	    public ProgressChangedArgs(float aStatus)
        	    {
-                status = m;
+                status = aStatus;
             }
 
 	    public float Status()
@@ -45,9 +45,9 @@ namespace SysaVan.Scanner.Beta
         /// <summary>
         /// Throws a NullReferenceException if no handler has subscribed to ProgressChanged.
         /// </summary>
-        public static void RaiseProgressChangedEvent(float aCommandNumber)
+        public static void RaiseProgressChangedEvent(float aStatus)
         {
-            ProgressChanged(new ProgressChangedArgs(aCommandNumber));
+            ProgressChanged(new ProgressChangedArgs(aStatus));
         }
 
 	/// <summary>
